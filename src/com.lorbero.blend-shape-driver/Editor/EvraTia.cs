@@ -12,25 +12,25 @@ public sealed class EvraTia {
 
     private static string Prefix(DebugSource source)
     {
-        string id = "[Debug] ";
+        string tag = "[Debug] ";
         switch (source)
         {
             case DebugSource.SDK:
-                id = "<color=blue>[LorbeRo-SDK]</color> ";
+                tag = "<color=blue>[LorbeRo-SDK]</color> ";
                 break;
             case DebugSource.API:
-                id = "<color=aqua>[LorbeRo-API]</color> ";
+                tag = "<color=aqua>[LorbeRo-API]</color> ";
                 break;
             case DebugSource.App:
-                id = "<color=green>[LorbeRo-App]</color> ";
+                tag = "<color=green>[LorbeRo-App]</color> ";
                 break;
             case DebugSource.Debug:
-                id = "<color=orange>[Debug]</color> ";
+                tag = "<color=orange>[Debug]</color> ";
                 break;
             default:
                 break;
         }
-        return "<b>" + id + "</b>";
+        return "<b>" + tag + "</b>";
     }
 
     private static string CurrentClass
